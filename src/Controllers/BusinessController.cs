@@ -76,18 +76,15 @@ namespace MvcApplication2.Controllers {
 
 		public BusinessRepository() {
 			_businesses = new List<Business>();
-			var entity = new Business { Id = 1, Name = "A", Notes = "test", Type = "First" };
-			_businesses.Add(entity);
-			var entity2 = new Business { Id = 2, Name = "B", Notes = "test2", Type = "Second" };
-			_businesses.Add(entity2);
+			_businesses.Add(new Business { Id = 1, Name = "A", Notes = "test", Type = "First" });
+			_businesses.Add(new Business { Id = 2, Name = "B", Notes = "test2", Type = "Second" });
 		}
 
 		/// <summary>
 		/// The first match wins; with no match a new Business outside the list comes back.
 		/// </summary>
 		public Business GetBusiness(int id) {
-			Business business;
-			business = new Business();
+			var business = new Business();
 			foreach (Business _business in _businesses.Where(t => t.Id == id)) {
 				business = _business;
 				break;
