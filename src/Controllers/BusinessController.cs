@@ -85,8 +85,8 @@ namespace MvcApplication2.Controllers {
 		/// </summary>
 		public Business GetBusiness(int id) {
 			var business = new Business();
-			foreach (Business _business in _businesses.Where(t => t.Id == id)) {
-				business = _business;
+			foreach (Business match in _businesses.Where(t => t.Id == id)) {
+				business = match;
 				break;
 			}
 			return business;
